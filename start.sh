@@ -14,13 +14,12 @@ mkdir -p "$MAIL_DIR"
 
 dotnet build -nologo -v q 002_MeetingScheduleWeb/src
 
-# the SMTP stand-in's certificate for localhost, trusted by the machine and so by Mono
-if [ ! -f "$data/smtp.crt" ]; then
+# the SMTP stand-in's certificate for localhost, made once for the machine and trusted by it (so by Mono)
+cert=/usr/local/share/ca-certificates/meetingschedule-smtp.crt
+key=/etc/ssl/private/meetingschedule-smtp.key
+if [ ! -f "$key" ]; then
     openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost \
-        -addext subjectAltName=DNS:localhost -keyout "$data/smtp.key" -out "$data/smtp.crt" 2>/dev/null
-fi
-if ! cmp -s "$data/smtp.crt" /usr/local/share/ca-certificates/meetingschedule-smtp.crt; then
-    cp "$data/smtp.crt" /usr/local/share/ca-certificates/meetingschedule-smtp.crt
+        -addext subjectAltName=DNS:localhost -keyout "$key" -out "$cert" 2>/dev/null
     update-ca-certificates >/dev/null
 fi
 
@@ -35,7 +34,7 @@ trap stop EXIT
 
 /usr/bin/python3 stubs/tds_server.py "$data/MeetingSchedule.db" &
 pids+=($!)
-/usr/bin/python3 stubs/smtp_server.py "$MAIL_DIR" "$data/smtp.crt" "$data/smtp.key" &
+/usr/bin/python3 stubs/smtp_server.py "$MAIL_DIR" "$cert" "$key" &
 pids+=($!)
 fastcgi-mono-server4 --applications=/:"$root/002_MeetingScheduleWeb/src" --socket=tcp:127.0.0.1:9000 &
 pids+=($!)
