@@ -3,7 +3,7 @@ on Debian's python3-aiosmtpd (run it with /usr/bin/python3).
 
 Each message received is stored as it came, as a file NNNN.eml in the mail folder.
 
-usage: /usr/bin/python3 smtp_server.py MAIL_FOLDER CERTIFICATE KEY [PORT]
+usage: /usr/bin/python3 smtp_server.py MAIL_FOLDER CERTIFICATE KEY
 environment: SMTP_USER and SMTP_PASSWORD, the only credentials that AUTH accepts
 """
 import os
@@ -40,7 +40,7 @@ if __name__ == "__main__":
     context = ssl.create_default_context(ssl.Purpose.CLIENT_AUTH)
     context.set_ciphers("DEFAULT:@SECLEVEL=0")  # Mono's TLS client needs it with OpenSSL 3
     context.load_cert_chain(certificate, key)
-    controller = Controller(Mailbox(folder), hostname="localhost", port=int(sys.argv[4]) if len(sys.argv) > 4 else 2525,
+    controller = Controller(Mailbox(folder), hostname="localhost", port=2525,
                             tls_context=context, require_starttls=True, authenticator=authenticate)
     controller.start()
     threading.Event().wait()

@@ -5,7 +5,7 @@ LOGIN7, a SQL batch and an RPC call of sp_executesql. Each statement goes with i
 to SQLite on a database file, which does the real work; result columns come back as NVARCHAR.
 A new database file gets the tables of 002_MeetingScheduleWeb/src/App_Data/MeetingSchedule.sql.
 
-usage: python3 tds_server.py DATABASE_FILE [PORT]
+usage: python3 tds_server.py DATABASE_FILE
 """
 import datetime
 import os
@@ -66,9 +66,7 @@ class Reader:
             self.take(5)
             return name, self.nvarchar_value(size == 0xFFFF)
         if kind == 0x6F:  # DATETIMN
-            self.take(1)
-            if self.unpack("<B") == 0:
-                return name, None
+            self.take(2)  # its size, then the value's: 8
             days, ticks = struct.unpack("<iI", self.take(8))
             moment = EPOCH + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3))
             return name, moment.strftime("%Y-%m-%d %H:%M:%S.%f")[:-3]
@@ -195,6 +193,6 @@ if __name__ == "__main__":
     if not os.path.exists(database):
         with sqlite3.connect(database) as db, open(SCHEMA) as schema:
             db.executescript(schema.read())
-    server = Server(("127.0.0.1", int(sys.argv[2]) if len(sys.argv) > 2 else 1433), Connection)
+    server = Server(("127.0.0.1", 1433), Connection)
     server.database = database
     server.serve_forever()
