@@ -9,6 +9,7 @@ set -eu
 cd "$(dirname "$0")"
 root=$PWD
 data=$root/stubs/data
+# the mail account that sendmail signs in with (its password is Web.config's SmtpPassword)
 export MAIL_DIR=$data/mail SMTP_USER=scheduler@mail.example SMTP_PASSWORD=SMTP_PASSWORD
 mkdir -p "$MAIL_DIR"
 

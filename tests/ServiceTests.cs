@@ -111,6 +111,22 @@ namespace MeetingSchedule.Tests
         }
 
         [Fact]
+        public void sendmail_addresses_every_contact_of_a_comma_separated_list()
+        {
+            string id = Guid.NewGuid().ToString("N"), contacts = "ada." + id + "@example.org, alan." + id + "@example.org";
+
+            sendmailCompletedEventArgs e = Call<sendmailCompletedEventArgs>((c, h) =>
+            {
+                c.sendmailCompleted += h;
+                c.sendmailAsync("Quarterly review", "Room 4", contacts, "Bring the numbers");
+            });
+
+            Assert.Equal("An Email is send to all recipents for the meeting schedule", e.Result);
+            Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("MAIL_DIR")).Select(File.ReadAllText),
+                m => m.Contains("To: " + contacts + "\r\n"));
+        }
+
+        [Fact]
         public void sendmail_without_a_contact_returns_the_error_text()
         {
             sendmailCompletedEventArgs e = Call<sendmailCompletedEventArgs>((c, h) =>

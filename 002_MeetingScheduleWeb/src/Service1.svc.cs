@@ -89,14 +89,13 @@ namespace MeetingSchedule.Web
                 SmtpClient ss = new SmtpClient();
                 MailMessage mm = new MailMessage();
                 MailAddress from = new MailAddress("scheduler@mail.example");
-                MailAddress to = new MailAddress(contacts);
                 mm.IsBodyHtml = true;
                 mm.From = from;
-                mm.To.Add(to);
-                mm.Subject = agenda+"<br>";
+                mm.To.Add(contacts);
+                mm.Subject = agenda;
                 mm.Body = "<br><br><br>" + System.Net.WebUtility.HtmlEncode(details)+"<br><br><br><p align='right'> Location:-" + System.Net.WebUtility.HtmlEncode(Location)+"</p><br>";
                 mm.Priority = MailPriority.High;
-                ss.Credentials = new System.Net.NetworkCredential("scheduler@mail.example", "SMTP_PASSWORD");
+                ss.Credentials = new System.Net.NetworkCredential("scheduler@mail.example", WebConfigurationManager.AppSettings["SmtpPassword"]);
                 ss.EnableSsl = true;
                 ss.Send(mm);
                 return "An Email is send to all recipents for the meeting schedule";
