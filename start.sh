@@ -13,7 +13,7 @@ data=$root/stubs/data
 export MAIL_DIR=$data/mail SMTP_USER=scheduler@mail.example SMTP_PASSWORD=SMTP_PASSWORD
 mkdir -p "$MAIL_DIR"
 
-dotnet build -nologo -v q 002_MeetingScheduleWeb/src
+dotnet build -nologo -v q MeetingSchedule.Web
 
 # the SMTP stand-in's certificate for localhost, made once for the machine and trusted by it (so by Mono)
 cert=/usr/local/share/ca-certificates/meetingschedule-smtp.crt
@@ -37,7 +37,7 @@ trap stop EXIT
 pids+=($!)
 /usr/bin/python3 stubs/smtp_server.py "$MAIL_DIR" "$cert" "$key" &
 pids+=($!)
-fastcgi-mono-server4 --applications=/:"$root/002_MeetingScheduleWeb/src" --socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 --applications=/:"$root/MeetingSchedule.Web" --socket=tcp:127.0.0.1:9000 &
 pids+=($!)
 cat > "$run/nginx.conf" <<EOF
 pid $run/nginx.pid;
@@ -48,7 +48,7 @@ http {
     client_body_temp_path $run;
     server {
         listen 127.0.0.1:8080;
-        root $root/002_MeetingScheduleWeb/src;
+        root $root/MeetingSchedule.Web;
         location / {
             fastcgi_pass 127.0.0.1:9000;
             include /etc/nginx/fastcgi_params;

@@ -3,7 +3,7 @@
 It answers Mono's System.Data.SqlClient for what Service1 sends: PRELOGIN (no encryption),
 LOGIN7, a SQL batch and an RPC call of sp_executesql. Each statement goes with its parameters
 to SQLite on a database file, which does the real work; result columns come back as NVARCHAR.
-A new database file gets the tables of 002_MeetingScheduleWeb/src/App_Data/MeetingSchedule.sql.
+A new database file gets the tables of MeetingSchedule.Web/App_Data/MeetingSchedule.sql.
 
 usage: python3 tds_server.py DATABASE_FILE
 """
@@ -14,8 +14,8 @@ import sqlite3
 import struct
 import sys
 
-SCHEMA = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "002_MeetingScheduleWeb",
-                      "src", "App_Data", "MeetingSchedule.sql")
+SCHEMA = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "MeetingSchedule.Web",
+                      "App_Data", "MeetingSchedule.sql")
 COLLATION = b"\x09\x04\xd0\x00\x34"  # Latin1_General_CI_AS
 EPOCH = datetime.datetime(1900, 1, 1)
 
