@@ -134,10 +134,6 @@ namespace MeetingSchedule.ServiceReference1 {
             }
         }
     }
-}
-
-namespace MeetingSchedule.ServiceReference1 {
-    
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
